@@ -11,6 +11,13 @@ internal class FileEntry
     public List<Part> Parts;
 }
 
+internal class Part
+{
+    public int    Index;
+    public string Sha;
+    public long   Size;
+}
+
 internal class Manifest
 {
     public string Version = "";

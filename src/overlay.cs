@@ -248,4 +248,5 @@ static class OverlayNative {
     [DllImport("user32.dll")] public static extern IntPtr SetWindowLong(IntPtr h, int index, IntPtr value);
     [DllImport("user32.dll")] public static extern IntPtr SetThreadDpiAwarenessContext(IntPtr context);
     [DllImport("user32.dll", CharSet = CharSet.Unicode)] public static extern int GetWindowText(IntPtr h, StringBuilder s, int max);
+    [DllImport("user32.dll", CharSet = CharSet.Unicode)] public static extern IntPtr FindWindow(string cls, string title);
 }
