@@ -19,7 +19,7 @@ public class OverlayTests
     {
         var game = new Form { Text = Config.WindowTitle, ClientSize = new Size(1000, 600),
                               StartPosition = FormStartPosition.Manual, Location = new Point(40, 30) };
-        var ui = new Thread(() => Application.Run(game));
+        var ui = new Thread(() => Application.Run(game)) { IsBackground = true };
         ui.SetApartmentState(ApartmentState.STA);
         ui.Start();
         IntPtr window = IntPtr.Zero;
