@@ -11,6 +11,7 @@ typedef struct { int Left, Top, Right, Bottom; } RECT;
 typedef struct { int X, Y; } POINT;
 
 static Display *dpy;
+static Atom net_wm_name;
 static XErrorHandler chained;
 
 /* Errors on this library's own connection (a window that is gone) only make the call fail. */
@@ -23,7 +24,7 @@ static Display *display(void)
 {
     XErrorHandler old = XSetErrorHandler(on_error);
     if (old != on_error) chained = old;
-    if (!dpy) dpy = XOpenDisplay(NULL);
+    if (!dpy && (dpy = XOpenDisplay(NULL))) net_wm_name = XInternAtom(dpy, "_NET_WM_NAME", False);
     return dpy;
 }
 
@@ -33,7 +34,7 @@ static char *title_of(Window w)
     XTextProperty tp;
     char **list, *s = NULL;
     int n;
-    if (!XGetTextProperty(dpy, w, &tp, XInternAtom(dpy, "_NET_WM_NAME", False)) && !XGetWMName(dpy, w, &tp))
+    if (!XGetTextProperty(dpy, w, &tp, net_wm_name) && !XGetWMName(dpy, w, &tp))
         return NULL;
     if (Xutf8TextPropertyToTextList(dpy, &tp, &list, &n) >= Success && n > 0)
     {
@@ -102,8 +103,9 @@ int GetWindowText(Window w, uint16_t *buf, int max)
         int more = b >= 0xF0 ? 3 : b >= 0xE0 ? 2 : b >= 0xC0 ? 1 : 0;
         if (more) c = b & (0x3F >> more);
         for (; more && (*s & 0xC0) == 0x80; more--) c = c << 6 | (*s++ & 0x3F);
-        if (c >= 0x10000 && n < max - 2)
+        if (c >= 0x10000)
         {
+            if (n >= max - 2) break;
             c -= 0x10000;
             buf[n++] = 0xD800 | c >> 10;
             c = 0xDC00 | (c & 0x3FF);
