@@ -35,7 +35,7 @@ class OverlayButton : Control {
         Graphics g = e.Graphics;
         g.Clear(BackColor);
         g.SmoothingMode = SmoothingMode.AntiAlias;
-        // All drawing below uses unscaled 70x72 button units.
+        // The medal and icon below use unscaled 70x72 button units.
         g.ScaleTransform(k, k);
         Rectangle medal = new Rectangle(12, 2, 46, 46);
         using (LinearGradientBrush bg = new LinearGradientBrush(medal,
@@ -45,10 +45,12 @@ class OverlayButton : Control {
         using (Pen rim = new Pen(Color.FromArgb(214, 170, 92), 2)) g.DrawEllipse(rim, medal);
         // A 24-unit icon box with an 11-unit margin each side centres in the 46-unit medal.
         DrawIcon(g, new RectangleF(medal.X + 11, medal.Y + 11, 24, 24));
-        Rectangle textRect = new Rectangle(0, 50, 70, 20);
+        // TextRenderer's GDI text ignores the scale transform, so the label is drawn in pixels.
+        g.ResetTransform();
+        Rectangle textRect = new Rectangle(0, (int)Math.Round(50 * k), Width, (int)Math.Round(20 * k));
         TextFormatFlags f = TextFormatFlags.HorizontalCenter | TextFormatFlags.SingleLine | TextFormatFlags.VerticalCenter;
         using (Font font = new Font("Segoe UI", 9f, FontStyle.Bold)) {
-            // Dark text drawn at four 1-unit offsets outlines the white label so it reads over any
+            // Dark text drawn at four 1-pixel offsets outlines the white label so it reads over any
             // game background.
             Point[] offsets = { new Point(-1, 0), new Point(1, 0), new Point(0, -1), new Point(0, 1) };
             foreach (Point o in offsets)
@@ -165,7 +167,7 @@ class GameOverlay : Form {
         }
         hint = new Label { AutoSize = false, Size = new Size(S(222), S(18)), Location = new Point(0, S(150)),
                            Visible = false, ForeColor = Color.White, BackColor = Color.FromArgb(20, 16, 12),
-                           Font = new Font("Segoe UI", 8f * k, GraphicsUnit.Point), TextAlign = ContentAlignment.MiddleCenter };
+                           Font = new Font("Segoe UI", 8f, GraphicsUnit.Point), TextAlign = ContentAlignment.MiddleCenter };
         Controls.Add(hint);
 
         follow = new System.Windows.Forms.Timer { Interval = 200 };

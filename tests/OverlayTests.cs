@@ -38,6 +38,8 @@ public class OverlayTests
         var corner = (Point)game.Invoke((Func<Point>)(() => game.PointToScreen(new Point(game.ClientSize.Width, 0))));
         var at = new Point(corner.X - (int)Math.Round(280 * k) - overlay.Width, corner.Y + (int)Math.Round(6 * k));
         Assert.True(WaitFor(() => overlay.Visible && overlay.Location == at), "overlay at " + overlay.Location + ", not " + at);
+        Label hint = overlay.Controls.OfType<Label>().Single();
+        Assert.True(hint.Font.Height <= hint.Height, "hint line " + hint.Font.Height + " px in a " + hint.Height + " px label");
 
         game.Invoke((Action)game.Close);
         Assert.True(overlayThread.Join(5000));
