@@ -1,9 +1,6 @@
 internal static class Config
 {
-    public static readonly string BaseUrl =
-        "http://cdn.launcher-files.example/jx2update/".Length > 0
-        ? "http://cdn.launcher-files.example/jx2update/"
-        : "http://203.0.113.10/jx2update/";               // never used
+    public static readonly string BaseUrl = Cdn;
 
     public const string Origin = "http://203.0.113.10/jx2update/";
     public const string Cdn    = "http://cdn.launcher-files.example/jx2update/";
