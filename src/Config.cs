@@ -10,8 +10,7 @@ internal static class Config
     public const string PublicKeyXml =
         "<RSAKeyValue><Modulus>tqJolAe08jCsP5CbOEOPvWWJyHLzXg8VTM2K/e0OyPjGLcIdDRNakPAmdsFjCINZj2DzfWdU3Ohz1aS7dv+0/okzbxdeuvU1mi5uzxv2OPhqjeUdPq+Bv32mPjb5Aniw6T5SER7Alt8uWaeA0hC2ezcS/NNRo9YB9RyFPxcaijXMx6UwAi8QQIg1YX+ceoMAgVr8HnVL5krwOb5uJ0V8JFdggKW4C7mgGnVO6d0Kcf3Q3tczk9Yb7+iVCJe7cX2T4ZXue8qvFp53qggjkgc0FGgWnTon8bmRKcQM12DFyVRTI249/aV8GLMAGvIOvM9y14Cn/+uNtgopoOnc3ZoRcTkACCRXtR5TAYbcSJkrCB8H3JjGcpUzZ+TFNLWRMQkckLfRxY9Y2GxaNx41ZAWeEyMNZliRlq4oIPV+smsstLNoA4yp/Rpz99cbcQOoAKuwScd4EBmzE74A3DeoQAIZK7eve/mMWZ8QPJJOkf2Cgh+edUywkKr0GR9AsvurCVsb</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
     /// <summary>
-    /// Fallback program name, matching the default Manifest.Launch keeps when the list has no
-    /// launch= line.
+    /// Fallback program name, also the Manifest.Launch default when the list has no launch= line.
     /// </summary>
     public const string DefaultLaunch = "z.exe";
     public const string CacheFile = "jx2update.cache";

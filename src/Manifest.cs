@@ -21,7 +21,7 @@ internal class Part
 internal class Manifest
 {
     public string Version = "";
-    public string Launch  = "z.exe";
+    public string Launch  = Config.DefaultLaunch;
     public List<FileEntry> Files = new List<FileEntry>();
     public List<string[]> Moves = new List<string[]>();
 
